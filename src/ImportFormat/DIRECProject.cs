@@ -8,6 +8,7 @@ using System.IO;
 namespace TmProjector.ImportFormat
 {
 	[System.Serializable()]
+	[XmlRoot(Namespace = "urn:qsc")]
 	public class DIRECProject
 	{
 		#region Fields
