@@ -133,7 +133,8 @@ namespace TmProjector.ExportFormat
 					track.Append(")\r\n    DSOF(0)\r\n    SNTY(\"WAV\")\r\n    EVDS{\r\n      FILE{\r\n        VLTY(\"FAT-32\")\r\n        VLNM(\"XXXXXX\")\r\n        DSNM(\"");
 					if(opts.UseRelativePaths)
 					{
-						track.Append("Track").Append(actTracks).Append("\\").Append(r.Name);
+						// The track's original position, as in Region.FullPath.
+						track.Append("Track").Append(i+1).Append("\\").Append(r.Name);
 					}
 					else
 					{
