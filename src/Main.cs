@@ -258,10 +258,12 @@ namespace TmProjector
 			using (EditSettings es = new EditSettings(settings))
 			{
 				es.ShowDialog(this);
+				// Load from... may have replaced the dialog's settings object.
+				settings = es.Settings;
 			}
 
 			// Settings are saved however the dialog was closed, because the dialog edits the
-			// shared instance directly.
+			// settings objects directly.
 			settings.Save();
 		}
 
