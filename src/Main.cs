@@ -210,9 +210,16 @@ namespace TmProjector
 			}
 		}
 
+		/// <summary>
+		/// Mono's shell execute does not hand a document to the desktop's opener, so on Unix
+		/// xdg-open is started directly.
+		/// </summary>
 		private void OpenFileViaOs(string filename)
 		{
-			System.Diagnostics.Process.Start(filename);
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				System.Diagnostics.Process.Start("xdg-open", "\"" + filename + "\"");
+			else
+				System.Diagnostics.Process.Start(filename);
 		}
 
 		private void trackTree1_AfterSelect(object sender, TreeViewEventArgs e)
