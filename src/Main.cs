@@ -133,6 +133,7 @@ namespace TmProjector
 			BaseExport export = (BaseExport)arg;
 			MethodInvoker revertbacktonormal = null;
 			bool exported = false;
+			Exception failure = null;
 			try
 			{
 				if (ReferenceEquals(project, null))
@@ -169,6 +170,11 @@ namespace TmProjector
 					exported = true;
 				}
 			}
+			catch (Exception ex)
+			{
+				// Reported on the UI thread below; escaping this thread would end the program.
+				failure = ex;
+			}
 			finally
 			{
 				// The finally block always hands control back to the UI thread, so the cursor,
@@ -184,6 +190,8 @@ namespace TmProjector
 						// throwing.
 						if (exported)
 							OptForOpening(saveExportDialog.FileName, export);
+						else if (failure != null)
+							MessageBox.Show(this, failure.Message, "Export failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					};
 				this.Invoke(revertbacktonormal);
 			}

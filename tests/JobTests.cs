@@ -156,6 +156,15 @@ namespace TmProjector.Tests
 				Assert.Equal(rec.Read("Song.tmRecord", "Track3", "Vox 01.wav"), rec.Read("Audio Files", "Track3Region1.wav"));
 				Assert.Equal(3, Directory.GetFiles(Path.Combine(rec.Root, "Audio Files")).Length);
 				Assert.Equal(new[] { "Starting conversion", "Copying Track1Region1", "Copying Track1Region2", "Copying Track3Region1", "Ready" }, status);
+
+				// A wave file that is gone fails the copy; the program reports it and goes on.
+				File.Delete(Path.Combine(rec.Folder, "Track1", "Kick_02.wav"));
+				string failure = null;
+				Ui.When("MessageBoxForm", f => { failure = f.Text; Ui.Click(f, "OK"); });
+				Ui.Export(main, "menOpenTlExport", Path.Combine(rec.Folder, "Out.tl"));
+				Ui.WaitUntil(() => failure != null);
+				Assert.Equal("Export failed", failure);
+				Assert.True(Ui.Item(main, "btnOpen").Enabled);
 			}
 		}
 
