@@ -83,15 +83,19 @@ namespace TmProjector.ExportFormat
 		/// </summary>
 		protected virtual Reaction DoProgress(string status, int position, int total)
 		{
-			if(object.ReferenceEquals(d, null))
+			// d is copied before each call, so a handler removed on another thread meanwhile is
+			// not invoked as null; with none left, the export continues.
+			ProgressDelegate handler = d;
+			if(object.ReferenceEquals(handler, null))
 				return Reaction.Continue;
 			
 			// With several handlers, only the last handler's answer counts.
-			Reaction r = d(status, position, total);
+			Reaction r = handler(status, position, total);
 			while(r == Reaction.Pause)
 			{
 				Thread.Sleep(200);
-				r = d(status, position, total);
+				handler = d;
+				r = object.ReferenceEquals(handler, null) ? Reaction.Continue : handler(status, position, total);
 			}
 			return r;
 		}
