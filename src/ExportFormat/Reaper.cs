@@ -40,7 +40,7 @@ namespace TmProjector.ExportFormat
 					continue;
 				// A fresh GUID is made for each track on every export, so IDs differ between runs.
 				output.Append("  <TRACK ").Append(Guid.NewGuid().ToString("B"));
-				output.Append("\r\n    NAME \"").Append(track.Name).Append("\"\r\n");
+				output.Append("\r\n    NAME ").Append(Quote(track.Name)).Append("\r\n");
 				for(int r = 0; r < qscProject.TrackList[t].Count; r++)
 				{
 					Region region = qscProject.TrackList[t][r];
@@ -53,7 +53,7 @@ namespace TmProjector.ExportFormat
 					output.Append("\r\n      LOOP 0\r\n      NAME ").Append( QuoteIfWhiteSpace( region.Name ) );
 					// Uses the original track position t+1, so omitted tracks do not shift folder
 					// numbers.
-					output.Append("\r\n      <SOURCE WAVE\r\n        FILE \"Track").Append(t+1).Append("\\").Append(region.Name).Append("\"");
+					output.Append("\r\n      <SOURCE WAVE\r\n        FILE ").Append(Quote("Track" + (t+1) + "\\" + region.Name));
 					output.Append("\r\n      >");
 					output.Append("\r\n    >\r\n");
 				}
@@ -94,7 +94,21 @@ namespace TmProjector.ExportFormat
 				}
 			}
 			if(!quoted) return src;
-			return "\"" + src + "\"";
+			return Quote(src);
+		}
+		
+		/// <summary>
+		/// Wrap into double quotes, or into single quotes or backticks where the string holds the
+		/// former, as the project format has no escape character.
+		/// </summary>
+		static string Quote(string src)
+		{
+			if(src.IndexOf('"') < 0)
+				return "\"" + src + "\"";
+			if(src.IndexOf('\'') < 0)
+				return "'" + src + "'";
+			// A backtick inside backticks cannot be kept and becomes a single quote.
+			return "`" + src.Replace('`', '\'') + "`";
 		}
 	}
 }
