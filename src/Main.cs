@@ -302,7 +302,18 @@ namespace TmProjector
 			if (ReferenceEquals(project, null))
 				return;
 
-			var diff = project.UpdateLength();
+			long diff;
+			try
+			{
+				diff = project.UpdateLength();
+			}
+			catch (Exception ex)
+			{
+				// A wave file that is gone or unreadable is reported; unhandled, it would end the
+				// program. Regions trimmed before it keep their new lengths.
+				MessageBox.Show(this, ex.Message, "Trim failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			trackTree1.Refresh();
 			// Reassigning the same object makes the grid reread its values after the lengths
 			// changed.

@@ -110,6 +110,13 @@ namespace TmProjector.Tests
 				Region[] regions = Ui.Tree(main).Nodes.Cast<TreeNode>().SelectMany(t => t.Nodes.Cast<TreeNode>()).Select(n => (Region)n.Tag).ToArray();
 				Assert.Equal(new ulong[] { 95000, 48000, 44100 }, regions.Select(r => r.Length));
 				Assert.Equal(new ulong[] { 95000, 192000, 92100 }, regions.Select(r => r.End));
+
+				// A wave file that is gone is reported, and the program goes on.
+				File.Delete(Path.Combine(rec.Folder, "Track3", "Vox 01.wav"));
+				string failure = null;
+				Ui.When("MessageBoxForm", f => { failure = f.Text; Ui.Click(f, "OK"); });
+				Ui.Item(main, "btnTrimRegions").PerformClick();
+				Assert.Equal("Trim failed", failure);
 			}
 		}
 
