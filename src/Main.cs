@@ -131,7 +131,6 @@ namespace TmProjector
 		private void ExportWorker(object arg)
 		{
 			BaseExport export = (BaseExport)arg;
-			MethodInvoker revertbacktonormal = null;
 			bool exported = false;
 			Exception failure = null;
 			try
@@ -179,21 +178,19 @@ namespace TmProjector
 			{
 				// The finally block always hands control back to the UI thread, so the cursor,
 				// toolbar and grid are restored even when the export throws or is cancelled.
-				if (revertbacktonormal == null)
-					revertbacktonormal = delegate
-					{
-						this.Cursor = Cursors.Default;
-						toolStrip1.Enabled = true;
-						propertyGrid1.Enabled = true;
-						progress.Value = 0;
-						// The file is offered for opening only after Convert returned without
-						// throwing.
-						if (exported)
-							OptForOpening(saveExportDialog.FileName, export);
-						else if (failure != null)
-							MessageBox.Show(this, failure.Message, "Export failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
-					};
-				this.Invoke(revertbacktonormal);
+				this.Invoke(new MethodInvoker(delegate
+				{
+					this.Cursor = Cursors.Default;
+					toolStrip1.Enabled = true;
+					propertyGrid1.Enabled = true;
+					progress.Value = 0;
+					// The file is offered for opening only after Convert returned without
+					// throwing.
+					if (exported)
+						OptForOpening(saveExportDialog.FileName, export);
+					else if (failure != null)
+						MessageBox.Show(this, failure.Message, "Export failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}));
 			}
 		}
 
