@@ -15,7 +15,7 @@ namespace TmProjector.ExportFormat
 		/// </summary>
 		public delegate Reaction ProgressDelegate(string status, int position, int total);
 		
-		ProgressDelegate d;
+		ProgressDelegate progress;
 
 		public abstract string DisplayName {get;}
 
@@ -53,26 +53,26 @@ namespace TmProjector.ExportFormat
 		{
 			add
 			{
-				// Retries until no other thread replaced d between the read and the swap, so
-				// concurrent subscribes are not lost.
+				// Retries until no other thread replaced progress between the read and the swap,
+				// so concurrent subscribes are not lost.
 				ProgressDelegate prevHandler;
-				ProgressDelegate newHandler = d;
+				ProgressDelegate newHandler = progress;
 				do
 				{
 					prevHandler = newHandler;
 					ProgressDelegate combined = (ProgressDelegate)Delegate.Combine(prevHandler, value);
-					newHandler = Interlocked.CompareExchange( ref d, combined, prevHandler);
+					newHandler = Interlocked.CompareExchange( ref progress, combined, prevHandler);
 				} while (newHandler != prevHandler);
 			}
 			remove
 			{
 				ProgressDelegate prevHandler;
-				ProgressDelegate newHandler = d;
+				ProgressDelegate newHandler = progress;
 				do
 				{
 					prevHandler = newHandler;
 					ProgressDelegate removed = (ProgressDelegate)Delegate.Remove(prevHandler, value);
-					newHandler = Interlocked.CompareExchange( ref d, removed, prevHandler);
+					newHandler = Interlocked.CompareExchange( ref progress, removed, prevHandler);
 				} while (newHandler != prevHandler);
 			}
 		}
@@ -83,9 +83,9 @@ namespace TmProjector.ExportFormat
 		/// </summary>
 		protected virtual Reaction DoProgress(string status, int position, int total)
 		{
-			// d is copied before each call, so a handler removed on another thread meanwhile is
-			// not invoked as null; with none left, the export continues.
-			ProgressDelegate handler = d;
+			// progress is copied before each call, so a handler removed on another thread
+			// meanwhile is not invoked as null; with none left, the export continues.
+			ProgressDelegate handler = progress;
 			if(object.ReferenceEquals(handler, null))
 				return Reaction.Continue;
 			
@@ -94,7 +94,7 @@ namespace TmProjector.ExportFormat
 			while(r == Reaction.Pause)
 			{
 				Thread.Sleep(200);
-				handler = d;
+				handler = progress;
 				r = object.ReferenceEquals(handler, null) ? Reaction.Continue : handler(status, position, total);
 			}
 			return r;
