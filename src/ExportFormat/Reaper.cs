@@ -66,7 +66,7 @@ namespace TmProjector.ExportFormat
 		
 		static double SamplesToSeconds(ulong samples, uint sampleRate)
 		{
-			return (((double)samples) / ((double)sampleRate));
+			return (double)samples / sampleRate;
 		}
 		/// <summary>
 		/// Render a double to a string using the invariant culture, without trailing zeros.
