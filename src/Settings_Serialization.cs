@@ -6,7 +6,7 @@ using TmProjector.ExportFormat;
 namespace TmProjector
 {
 	/// <summary>
-	/// Description of SettingsSaver.
+	/// The options that every export format has, stored under the format's DisplayName.
 	/// </summary>
 	[Serializable]
 	public class FormatSpecificOptionsBase
